@@ -1,0 +1,37 @@
+namespace PSTConverterWizard
+{
+    using System.IO;
+    using System.Windows.Forms;
+
+    public partial class MainWindow : Form
+    {
+        /// <summary>
+        /// Appends one line per call to Logger.txt under strInstallationPath; any exception is
+        /// swallowed, so a failed log write never interrupts the caller.
+        /// </summary>
+        private void logger(string logme)
+        {
+            try
+            {
+                StreamWriter swDg;
+                FileStream fsDg = null;
+                string Filepath = strInstallationPath + Path.DirectorySeparatorChar + "Logger.txt";
+                FileInfo fileInfo = new FileInfo(Filepath);
+                if (!fileInfo.Exists)
+                {
+                    fsDg = fileInfo.Create();
+                }
+                else
+                {
+                    // Append mode writes at the file's end, keeping earlier entries.
+                    fsDg = new FileStream(Filepath, FileMode.Append);
+                }
+                swDg = new System.IO.StreamWriter(fsDg);
+                swDg.WriteLine(logme);
+                // Closing the writer flushes the line and releases the file.
+                swDg.Close();
+            }
+            catch { }
+        }
+    }
+}
