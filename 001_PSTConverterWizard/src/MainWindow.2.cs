@@ -13,7 +13,7 @@ namespace PSTConverterWizard
 	/// MainWindow is the wizard's main form; the member shown here rewrites a message body string
 	/// in place and returns nothing.
 	/// </summary>
-	public class MainWindow : Form
+	public partial class MainWindow : Form
 	{
         /// <summary>
         /// Notes is passed by ref and every step reassigns it, so the caller sees the cleaned text

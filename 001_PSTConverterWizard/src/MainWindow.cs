@@ -5,6 +5,14 @@ namespace PSTConverterWizard
 
     public partial class MainWindow : Form
     {
+        private string strInstallationPath;
+
+        public MainWindow()
+        {
+            Text = "PST Converter Wizard";
+            strInstallationPath = Application.StartupPath + Path.DirectorySeparatorChar;
+        }
+
         /// <summary>
         /// Appends one line per call to Logger.txt under strInstallationPath; any exception is
         /// swallowed, so a failed log write never interrupts the caller.

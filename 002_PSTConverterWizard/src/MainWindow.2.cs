@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using A;
 
 namespace PSTConverterWizard
 {
@@ -86,12 +87,12 @@ namespace PSTConverterWizard
             {
                 // Case-insensitive: the document counts as having a doctype if either marker
                 // appears anywhere.
-                bool noDoctype = html.IndexOf((StringDecoder.Get(42433)), 0, StringComparison.OrdinalIgnoreCase) < 0 && html.IndexOf((StringDecoder.Get(8453)), 0, StringComparison.OrdinalIgnoreCase) < 0;
+                bool noDoctype = html.IndexOf((Strings.Get(42433)), 0, StringComparison.OrdinalIgnoreCase) < 0 && html.IndexOf((Strings.Get(8453)), 0, StringComparison.OrdinalIgnoreCase) < 0;
                 if (!noDoctype)
                 {
                     // This check uses IndexOf(string, int), which compares with the current
                     // culture and is case-sensitive, unlike the check above.
-                    if (html.IndexOf((StringDecoder.Get(42454)), 0) >= 0)
+                    if (html.IndexOf((Strings.Get(42454)), 0) >= 0)
                     {
                         ApplyReplacements(ref html, DoctypeReplacements);
                     }
@@ -100,7 +101,7 @@ namespace PSTConverterWizard
                 {
                     // Needs a match after position 0. A match only at index 0 leaves the body
                     // unchanged.
-                    if (html.IndexOf((StringDecoder.Get(37939)), 0) > 0)
+                    if (html.IndexOf((Strings.Get(37939)), 0) > 0)
                     {
                         ApplyReplacements(ref html, PlainReplacements);
                     }
@@ -122,8 +123,8 @@ namespace PSTConverterWizard
             // calls.
             for (int i = 0; i < pairs.GetLength(0); i++)
             {
-                string oldValue = StringDecoder.Get(pairs[i, 0]);
-                string newValue = pairs[i, 1] == NoText ? "" : StringDecoder.Get(pairs[i, 1]);
+                string oldValue = Strings.Get(pairs[i, 0]);
+                string newValue = pairs[i, 1] == NoText ? "" : Strings.Get(pairs[i, 1]);
                 html = html.Replace(oldValue, newValue);
             }
         }
