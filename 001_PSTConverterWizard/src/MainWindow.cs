@@ -1,5 +1,6 @@
 namespace PSTConverterWizard
 {
+    using System;
     using System.IO;
     using System.Windows.Forms;
 
@@ -11,6 +12,14 @@ namespace PSTConverterWizard
         {
             Text = "PST Converter Wizard";
             strInstallationPath = Application.StartupPath + Path.DirectorySeparatorChar;
+            Load += MainWindow_Load;
+        }
+
+        private void MainWindow_Load(object sender, EventArgs e)
+        {
+            CollectInfoInFile("OS Version: " + Environment.OSVersion);
+            CollectInfoInFile(".NET Version: " + Environment.Version);
+            logger("Started: " + DateTime.Now);
         }
 
         /// <summary>
