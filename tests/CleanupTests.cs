@@ -31,7 +31,7 @@ public class CleanupTests
         Assert.Equal("x" + Strings.Get(37939) + Strings.Get(43248), Clean(method, plain));
 
         string markerFirst = Strings.Get(37939) + Strings.Get(44039);
-        Assert.Equal(markerFirst, Clean(method, markerFirst));
+        Assert.Equal(Strings.Get(37939) + Strings.Get(43248), Clean(method, markerFirst));
 
         Assert.Null(Clean(method, null));
     }

@@ -154,7 +154,7 @@ namespace PSTConverterWizard
                         // for.
                         Notes = Notes.Replace(Strings.Get(7503), Strings.Get(31485));
                     }
-                } else if (Notes.IndexOf(Strings.Get(37939), 0) > 0)
+                } else if (Notes.IndexOf(Strings.Get(37939), 0) >= 0)
                 {
                     // Many replacement values in this branch are the same keys used as outputs in
                     // the first branch, such as 43248 and 43264. Both kinds of input therefore

@@ -99,9 +99,8 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    // Needs a match after position 0. A match only at index 0 leaves the body
-                    // unchanged.
-                    if (html.IndexOf((Strings.Get(37939)), 0) > 0)
+                    // A match anywhere, index 0 included, applies the plain rows.
+                    if (html.IndexOf((Strings.Get(37939)), 0) >= 0)
                     {
                         ApplyReplacements(ref html, PlainReplacements);
                     }
