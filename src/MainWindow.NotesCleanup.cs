@@ -1,11 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PSTConverterWizard;
-using System.CodeDom.Compiler;
-using System.Drawing.Drawing2D;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms.Design;
 using A;
 namespace PSTConverterWizard
 {
