@@ -87,12 +87,11 @@ namespace PSTConverterWizard
             {
                 // Case-insensitive: the document counts as having a doctype if either marker
                 // appears anywhere.
-                bool noDoctype = html.IndexOf((Strings.Get(42433)), 0, StringComparison.OrdinalIgnoreCase) < 0 && html.IndexOf((Strings.Get(8453)), 0, StringComparison.OrdinalIgnoreCase) < 0;
-                if (!noDoctype)
+                if (html.IndexOf(Strings.Get(42433), 0, StringComparison.OrdinalIgnoreCase) >= 0 || html.IndexOf(Strings.Get(8453), 0, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     // This check uses IndexOf(string, int), which compares with the current
                     // culture and is case-sensitive, unlike the check above.
-                    if (html.IndexOf((Strings.Get(42454)), 0) >= 0)
+                    if (html.IndexOf(Strings.Get(42454), 0) >= 0)
                     {
                         ApplyReplacements(ref html, DoctypeReplacements);
                     }
@@ -100,7 +99,7 @@ namespace PSTConverterWizard
                 else
                 {
                     // A match anywhere, index 0 included, applies the plain rows.
-                    if (html.IndexOf((Strings.Get(37939)), 0) >= 0)
+                    if (html.IndexOf(Strings.Get(37939), 0) >= 0)
                     {
                         ApplyReplacements(ref html, PlainReplacements);
                     }
