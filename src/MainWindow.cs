@@ -30,23 +30,23 @@ namespace PSTConverterWizard
         {
             try
             {
-                StreamWriter swDg;
-                FileStream fsDg = null;
+                StreamWriter streamWriter;
+                FileStream fileStream = null;
                 string Filepath = strInstallationPath + Path.DirectorySeparatorChar + "Logger.txt";
                 FileInfo fileInfo = new FileInfo(Filepath);
                 if (!fileInfo.Exists)
                 {
-                    fsDg = fileInfo.Create();
+                    fileStream = fileInfo.Create();
                 }
                 else
                 {
                     // Append mode writes at the file's end, keeping earlier entries.
-                    fsDg = new FileStream(Filepath, FileMode.Append);
+                    fileStream = new FileStream(Filepath, FileMode.Append);
                 }
-                swDg = new System.IO.StreamWriter(fsDg);
-                swDg.WriteLine(logme);
+                streamWriter = new StreamWriter(fileStream);
+                streamWriter.WriteLine(logme);
                 // Closing the writer flushes the line and releases the file.
-                swDg.Close();
+                streamWriter.Close();
             }
             catch { }
         }
